@@ -9,13 +9,9 @@ namespace TellaDor.HUD
 
     public abstract class AbstractHComponentWithMessagingSupport : MonoBehaviour
     {
-        public virtual void InitializeComponent(IHScreen screen, IHComponentDescriptor descriptor)
-        {
-        }
+        public virtual void InitializeComponent(IHScreen screen, IHComponentDescriptor descriptor) { }
 
-        public virtual void ShowComponent(object screenData)
-        {
-        }
+        public virtual void ShowComponent(object screenData) { }
 
         public abstract void ShowMessage(IHUDMessage message);
 
@@ -24,9 +20,6 @@ namespace TellaDor.HUD
 
     public static class HUDTools
     {
-        public static void SetActive(GameObject gameObject, bool active)
-        {
-            gameObject.SetActive(active);
-        }
+        public static void SetActive(GameObject gameObject, bool active) => gameObject.SetActive(active);
     }
 }

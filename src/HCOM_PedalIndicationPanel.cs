@@ -22,13 +22,20 @@ namespace TellaDor.HUD
         }
 
 
+        private void OnDestroy()
+        {
+            if (_driverTargetService != null)
+            {
+                _driverTargetService.OnTargetChange -= DriverTargetServiceOnTargetChange;
+            }
+        }
+
+
         public override void ShowComponent(object screenData)
         {
-            // Dictionary.Add throws on a duplicate key, so this body can run only once per panel
-            // instance.
-            _handlers.Add(DriverTargetService.TargetKey.Accelerator, GetComponent<HCOM_AcceleratorHandler>());
-            _handlers.Add(DriverTargetService.TargetKey.Clutch, GetComponent<HCOM_ClutchHandler>());
-            _handlers.Add(DriverTargetService.TargetKey.Brake, GetComponent<HCOM_BrakeHandler>());
+            _handlers[DriverTargetService.TargetKey.Accelerator] = GetComponent<HCOM_AcceleratorHandler>();
+            _handlers[DriverTargetService.TargetKey.Clutch] = GetComponent<HCOM_ClutchHandler>();
+            _handlers[DriverTargetService.TargetKey.Brake] = GetComponent<HCOM_BrakeHandler>();
             // The panel starts hidden; only a PedalIndicationMessageData shows it.
             gameObject.SetActive(false);
         }

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: only the members the project uses.
+// Stand-in for the Unity engine.
 using System.Collections.Generic;
 using System.Linq;
 
@@ -10,10 +10,7 @@ namespace UnityEngine
 
         public bool activeSelf { get; private set; } = true;
 
-        public void SetActive(bool value)
-        {
-            activeSelf = value;
-        }
+        public void SetActive(bool value) => activeSelf = value;
 
         public T AddComponent<T>() where T : MonoBehaviour, new()
         {
@@ -27,10 +24,7 @@ namespace UnityEngine
     {
         public GameObject gameObject { get; internal set; }
 
-        public T GetComponent<T>()
-        {
-            return gameObject.Components.OfType<T>().FirstOrDefault();
-        }
+        public T GetComponent<T>() => gameObject.Components.OfType<T>().FirstOrDefault();
     }
 }
 

@@ -1,4 +1,4 @@
-// Stand-in for Zenject: only the attribute the panel uses.
+// Stand-in for Zenject.
 namespace Zenject
 {
     public class InjectOptionalAttribute : System.Attribute { }
